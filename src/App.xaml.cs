@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace SubtitlesShower
+{
+    public partial class App : Application
+    {
+    }
+}
