@@ -127,9 +127,9 @@ namespace SubtitlesShower
 
         void Show(object p) { _subShower.Show(); }
         /// <summary>
-        /// After Close the same window cannot be shown again, so Show later throws.
+        /// Hides the display window, so Show can show it again.
         /// </summary>
-        void EndShow(object p) { _subShower.Close(); }
+        void EndShow(object p) { _subShower.Hide(); }
 
         // ***************************** NOTIFICATIONS *************************************
 
