@@ -14,7 +14,6 @@ namespace SubtitlesShower
 
         public string CurrentSubtitle
         {
-            // Throws if a loaded file produced no entries, since index 0 is out of range.
             get { return Subs[currentSubIndex]; }
             set { }
         }
@@ -36,6 +35,8 @@ namespace SubtitlesShower
             // wrongly.
             using (var sr = new StreamReader(path, Encoding.GetEncoding("windows-1255")))
                 Subs = FileParser.Parse(sr);
+            // An empty file shows one blank screen, so the list is never empty.
+            if (Subs.Count == 0) Subs.Add("");
 
             // Reset after replacing the list so the index cannot point past the new end.
             currentSubIndex = 0;

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.ComponentModel;
+using System.Globalization;
 using Microsoft.Win32;
 
 namespace SubtitlesShower
@@ -15,6 +16,9 @@ namespace SubtitlesShower
         {
             Model = new Model();
             _subShower = new SubShower(this);
+            // Closing the display window with its own title bar hides it too, so Show can show it
+            // again; the program's shutdown still closes it.
+            _subShower.Closing += (s, e) => { e.Cancel = true; _subShower.Hide(); };
 
             ShowCommand = new Command(Show);
             EndShowCommand = new Command(EndShow);
@@ -51,8 +55,8 @@ namespace SubtitlesShower
         /// <summary>
         /// Star heights split the space by the fraction: 0.1 gives "0.1*" above and "0.9*" below.
         /// </summary>
-        public string UpperRowHeight { get { return ViewSettings.VerticalAlignment.ToString() + "*"; } }
-        public string LowerRowHeight { get { return (1.0 - ViewSettings.VerticalAlignment).ToString() + "*"; } }
+        public string UpperRowHeight { get { return ViewSettings.VerticalAlignment.ToString(CultureInfo.InvariantCulture) + "*"; } }
+        public string LowerRowHeight { get { return (1.0 - ViewSettings.VerticalAlignment).ToString(CultureInfo.InvariantCulture) + "*"; } }
         /// <summary>
         /// Exposed on a 0-10 scale and stored as a 0-1 fraction: 3 becomes 0.3.
         /// </summary>
@@ -70,8 +74,8 @@ namespace SubtitlesShower
         /// <summary>
         /// Same star split for columns: 0.5 gives equal left and right widths.
         /// </summary>
-        public string LeftColumbWidth { get { return ViewSettings.HorizontalAlignment.ToString() + "*"; } }
-        public string RightColumbWidth { get { return (1.0 - ViewSettings.HorizontalAlignment).ToString() + "*"; } }
+        public string LeftColumbWidth { get { return ViewSettings.HorizontalAlignment.ToString(CultureInfo.InvariantCulture) + "*"; } }
+        public string RightColumbWidth { get { return (1.0 - ViewSettings.HorizontalAlignment).ToString(CultureInfo.InvariantCulture) + "*"; } }
         public double HorizontalAlignment
         {
             get { return ViewSettings.HorizontalAlignment * 10; }
