@@ -17,6 +17,6 @@ namespace SubtitlesShower
             else return FlowDirection.LeftToRight;
         }
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
-        => (FlowDirection)value == FlowDirection.RightToLeft ? true : false;
+        => (FlowDirection)value == FlowDirection.RightToLeft;
     }
 }

@@ -108,8 +108,7 @@ namespace SubtitlesShower
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Filter = "Text files (*.txt)|*.txt";
-            var res = openFileDialog.ShowDialog();
-            if (res == true)
+            if (openFileDialog.ShowDialog() == true)
             {
                 Model.LoadFile(openFileDialog.FileName);
             }
