@@ -12,23 +12,23 @@ namespace SubtitlesShower
         public static List<string> Parse(StreamReader sr)
         {
             var Subs = new List<string>();
-            string temp = "";
-            string readValue = "";
-            while ((readValue = sr.ReadLine()) != null)
+            string entry = "";
+            string line = "";
+            while ((line = sr.ReadLine()) != null)
             {
-                if (readValue == "")
+                if (line == "")
                 {
-                    Subs.Add(temp);
-                    temp = "";
+                    Subs.Add(entry);
+                    entry = "";
                 }
                 else
                 {
-                    if (temp != "") temp += "\n";
-                    temp += readValue;
+                    if (entry != "") entry += "\n";
+                    entry += line;
                 }
             }
             // Flushes a last entry that has no blank line after it.
-            if (temp != "") Subs.Add(temp);
+            if (entry != "") Subs.Add(entry);
 
             return Subs;
         }
